@@ -1,0 +1,9 @@
+namespace KF_BAL
+{
+    /// <summary>
+    /// Empty class with no members.
+    /// </summary>
+    public class Class1
+    {
+    }
+}

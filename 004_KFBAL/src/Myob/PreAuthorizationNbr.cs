@@ -1,0 +1,9 @@
+namespace KF_BAL.Myob
+{
+    /// <summary>
+    /// Has no members; the number itself is never read.
+    /// </summary>
+    public class PreAuthorizationNbr
+    {
+    }
+}

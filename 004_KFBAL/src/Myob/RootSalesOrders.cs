@@ -1,0 +1,10 @@
+namespace KF_BAL.Myob
+{
+    /// <summary>
+    /// Has no members, so deserializing into it keeps no data.
+    /// </summary>
+    public class RootSalesOrders
+    {
+        
+    }
+}

@@ -1,0 +1,10 @@
+namespace KF_BAL.Myob
+{
+    public class ShipToContactOverride
+    {
+        /// <summary>
+        /// Defaults to false when absent.
+        /// </summary>
+        public bool value { get; set; }
+    }
+}
