@@ -9,7 +9,7 @@ namespace KF_BAL.Myob
         /// <summary>
         /// Ends with a slash, so relative paths can be appended directly.
         /// </summary>
-        public static string AcumaticaBaseUrl = "https://erp.example/";
+        public static string AcumaticaBaseUrl = System.Configuration.ConfigurationManager.AppSettings["AcumaticaBaseUrl"] ?? "https://erp.example/";
 
         public static string UserName = "ApiServiceUser";
 
