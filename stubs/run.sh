@@ -1,0 +1,23 @@
+#!/bin/bash
+# Starts one of the three programs against the stand-ins on this machine:
+#   bash stubs/run.sh MimeTo | KF_JOB_LIST TOKEN | KFRunManagement TOKEN
+# It starts the stand-ins, sets up the PDF printer for MimeTo, puts stubs/App.config
+# beside the program as its config, and runs it with Mono from its own folder
+# (under xvfb-run when there is no display).
+set -e
+root="$(cd "$(dirname "$0")/.." && pwd)"
+case "$1" in
+    MimeTo) dir=003_MimeTo ;;
+    KF_JOB_LIST) dir=005_KFJOBLIST ;;
+    KFRunManagement) dir=006_KFRunManagement ;;
+    *) echo "usage: bash stubs/run.sh MimeTo | KF_JOB_LIST TOKEN | KFRunManagement TOKEN" >&2; exit 2 ;;
+esac
+bin="$root/$dir/bin/Debug/net48"
+[ -f "$bin/$1.exe" ] || dotnet build "$root/BackEnd.sln"
+bash "$root/stubs/start-standins.sh"
+[ "$1" = MimeTo ] && bash "$root/stubs/printer/setup.sh"
+cp "$root/stubs/App.config" "$bin/$1.exe.config"
+cd "$bin"
+export MONO_IOMAP=all
+if [ -n "$DISPLAY" ]; then exec mono "$1.exe" "${@:2}"; fi
+exec xvfb-run -a mono "$1.exe" "${@:2}"
