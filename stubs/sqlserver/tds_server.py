@@ -317,7 +317,7 @@ def run_rpc(data):
     n = r.u16()
     name = SP_NAMES.get(r.u16(), "proc") if n == 0xFFFF else r.take(n * 2).decode("utf-16-le")
     r.u16()  # option flags
-    params, declared = {}, []
+    params, declared, values = {}, [], []
     while r.p < len(r.d) and r.d[r.p] not in (0x80, 0xFF):
         pname = r.bvarchar().strip()
         status = r.u8()
@@ -325,10 +325,13 @@ def run_rpc(data):
         value = read_value(r, info)
         key = pname.lstrip("@")
         params[key] = value
+        values.append(value)
         if status & 1:
             declared.append((pname, key, info))
     short = name.split(".")[-1].strip("[]")
     body = PROCS.get(short.lower())
+    if short.lower() == "sp_executesql" and values:  # a parameterized SQL batch
+        body = split_statements(values[0])
     if body is None:
         return error_token(2812, "Could not find stored procedure '%s'." % short, short) + done(0xFE, 0x02)
     with DB_LOCK:
