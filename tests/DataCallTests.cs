@@ -17,7 +17,7 @@ namespace BackEnd.Tests
         static string[] Column(DataTable dt, string name) { return dt.Rows.Cast<DataRow>().Select(r => r[name].ToString()).ToArray(); }
 
         [Fact]
-        public void SignIn_TokenGivesUserAndWindow_AndRecordsTheSession()
+        public void SignIn_TokenGivesUserAndWindow_AndTheSessionIsRecordedUnderRequestedOrRoutedId()
         {
             DataTable dt = Application_db.KFSP_Application_Token_Use_Window("TOKEN-JOB-10", 1, 7);
 
@@ -27,6 +27,8 @@ namespace BackEnd.Tests
             Assert.Equal("Sam Staff", dt.Rows[0]["TName"].ToString());
             Assert.Equal(10, Convert.ToInt32(dt.Rows[0]["WindowAppId"].ToString()));
             Assert.True(Application_db.KFSP_ApplicationUserAuth_Window_Created(1, 7, 2, "TOKEN-JOB-10", "", ""));
+            // The run management program records the session under the routed WindowAppId.
+            Assert.True(Application_db.KFSP_ApplicationUserAuth_Window_Created(1, 9, 2, "TOKEN-RUN-9", "", ""));
         }
 
         [Fact]

@@ -42,7 +42,7 @@ WHERE t.Token = @token AND t.AppMngrId = @AppMngrId;
 -- PROCEDURE KFSP_ApplicationUserAuth_Window_Created
 INSERT INTO AppSession (Type, AppId, LoginId, Token, IPAddress, HostName, CreatedOn)
 SELECT @Type, @AppId, @LoginId, @token, @IPAddress, @HostName, datetime('now')
-FROM AppToken WHERE Token = @token AND AppMngrId = @AppId AND LoginId = @LoginId;
+FROM AppToken WHERE Token = @token AND @AppId IN (AppMngrId, WindowAppId) AND LoginId = @LoginId;
 
 -- PROCEDURE KFSP_WApp_Login
 SELECT LoginId, UserId, TName, PlantId, ImageNameUrl FROM AppUser
