@@ -7,9 +7,13 @@ built at each start from the *.sql files beside this script, in name order: the 
 of a file before its first "-- PROCEDURE Name" line is run as schema and seed rows;
 each such line starts the body of one stored procedure (SQLite statements that use
 the caller's parameters as @Name). A result set whose columns are all named "@..."
-sets output parameters instead of being sent. A SQL batch runs as it is.
+sets output parameters instead of being sent. A SQL batch (or sp_executesql) runs as
+it is. Parameter names lose surrounding spaces; bit, int and decimal arrive as numbers,
+datetime as 'yyyy-MM-dd HH:mm:ss', uniqueidentifier as upper-case text. Result columns
+go out as int, bigint, float or nvarchar. An unknown procedure is error 2812; a failing
+statement is error 50000 with SQLite's message. Any login is accepted.
 
-    python3 tds_server.py [--port 14330]
+    python3 tds_server.py [--port 14330]     (stop it with Ctrl+C or by ending the process)
 """
 import argparse, datetime, decimal, glob, os, re, socketserver, sqlite3, struct, threading, uuid
 
@@ -75,9 +79,6 @@ class Reader:
 
     def bvarchar(self):
         return self.take(self.u8() * 2).decode("utf-16-le")
-
-    def usvarchar(self):
-        return self.take(self.u16() * 2).decode("utf-16-le")
 
 
 def read_type_info(r):
@@ -172,8 +173,7 @@ def skip_all_headers(r):
 # ---- writing responses ------------------------------------------------------
 
 def bvarchar(s):
-    b = s.encode("utf-16-le")
-    return bytes([len(s)]) + b
+    return bytes([len(s)]) + s.encode("utf-16-le")
 
 
 def usvarchar(s):
@@ -355,7 +355,6 @@ def prelogin_response():
 
 
 def login_response(data):
-    r = Reader(data)
     packet_size = struct.unpack_from("<I", data, 8)[0] or 4096
     db_off, db_len = struct.unpack_from("<HH", data, 68)
     database = data[db_off:db_off + db_len * 2].decode("utf-16-le") or "master"
@@ -390,8 +389,8 @@ class Handler(socketserver.BaseRequestHandler):
                     reply = done(0xFD, 0x20)
                 else:
                     reply = error_token(40000, "Request type %d is not supported by the stand-in." % kind) + done(0xFD, 0x02)
-            except SqlError as e:
-                reply = error_token(e.number, str(e)) + done(0xFD, 0x02)
+            except Exception as e:  # a request the stand-in cannot read: answer it as an error
+                reply = error_token(getattr(e, "number", 50000), str(e) or type(e).__name__) + done(0xFD, 0x02)
             self.send(reply)
 
     def read_exact(self, n):
@@ -439,7 +438,10 @@ def main():
     load_database(os.path.dirname(os.path.abspath(__file__)))
     with Server(("127.0.0.1", args.port), Handler) as server:
         print("SQL Server stand-in on 127.0.0.1:%d (%d procedures)" % (args.port, len(PROCS)), flush=True)
-        server.serve_forever()
+        try:
+            server.serve_forever()
+        except KeyboardInterrupt:
+            pass
 
 
 if __name__ == "__main__":
