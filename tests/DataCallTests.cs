@@ -113,7 +113,7 @@ namespace BackEnd.Tests
         public void Runs_DriverLineAssignsAnOrder_AndTrackingIsKept()
         {
             int orderNo = 30000000 + new Random().Next(1000000);
-            string date = "2025-01-" + (10 + new Random().Next(18));
+            string date = "2025-01-20";
             Assert.True(Run_db.KFSP_Run_Driver_Lines_InsertUpdate(orderNo, 2, 1, 12, date));
             Assert.True(Run_db.KFSP_Run_Driver_Lines_InsertUpdate(orderNo, 3, 1, 13, date));
             DataTable moved = Run_db.KFSP_Run_SalesOrders_Load(1, orderNo.ToString(), date, "", 0, 0);
