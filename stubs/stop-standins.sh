@@ -1,3 +1,5 @@
 #!/bin/bash
 # Stops the stand-ins that start-standins.sh started.
-pkill -f 'stubs/sqlserver/tds_server.py|sqlserver/tds_server.py' ; pkill -f 'erp/erp_server.py' ; true
+cd "$(dirname "$0")"
+for f in sqlserver.pid erp.pid; do [ -f "$f" ] && kill "$(cat "$f")" 2>/dev/null; rm -f "$f"; done
+true
