@@ -175,7 +175,7 @@ namespace KF_JOB_LIST
             this.label9.ForeColor = System.Drawing.Color.Yellow;
             this.label9.Location = new System.Drawing.Point(250, 8);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(740, 50);
+            this.label9.Size = new System.Drawing.Size(578, 50);
             this.label9.TabIndex = 0;
             this.label9.Text = "Job List";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -197,7 +197,7 @@ namespace KF_JOB_LIST
             this.btnExit.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnExit.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnExit.ForeColor = System.Drawing.Color.White;
-            this.btnExit.Location = new System.Drawing.Point(1090, 10);
+            this.btnExit.Location = new System.Drawing.Point(928, 10);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(140, 55);
             this.btnExit.TabIndex = 9;
@@ -256,7 +256,7 @@ namespace KF_JOB_LIST
             this.label5.AutoSize = true;
             this.label5.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
             this.label5.ForeColor = System.Drawing.Color.FromArgb(((int)(((byte)(255)))), ((int)(((byte)(192)))), ((int)(((byte)(128)))));
-            this.label5.Location = new System.Drawing.Point(590, 95);
+            this.label5.Location = new System.Drawing.Point(580, 95);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(74, 29);
             this.label5.TabIndex = 3;
@@ -267,10 +267,10 @@ namespace KF_JOB_LIST
             this.lblTotal.BackColor = System.Drawing.Color.White;
             this.lblTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
-            this.lblTotal.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
-            this.lblTotal.Location = new System.Drawing.Point(670, 95);
+            this.lblTotal.ForeColor = System.Drawing.Color.Black;
+            this.lblTotal.Location = new System.Drawing.Point(650, 95);
             this.lblTotal.Name = "lblTotal";
-            this.lblTotal.Size = new System.Drawing.Size(100, 29);
+            this.lblTotal.Size = new System.Drawing.Size(80, 29);
             this.lblTotal.TabIndex = 4;
             this.lblTotal.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
@@ -306,7 +306,7 @@ namespace KF_JOB_LIST
             this.dgvJobs.RowHeadersVisible = false;
             this.dgvJobs.RowTemplate.Height = 28;
             this.dgvJobs.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvJobs.Size = new System.Drawing.Size(1218, 580);
+            this.dgvJobs.Size = new System.Drawing.Size(1056, 510);
             this.dgvJobs.TabIndex = 5;
             // 
             // lblCopyRight
@@ -314,7 +314,7 @@ namespace KF_JOB_LIST
             this.lblCopyRight.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.lblCopyRight.Font = new System.Drawing.Font("Microsoft Sans Serif", 11.25F);
             this.lblCopyRight.ForeColor = System.Drawing.Color.White;
-            this.lblCopyRight.Location = new System.Drawing.Point(12, 740);
+            this.lblCopyRight.Location = new System.Drawing.Point(12, 670);
             this.lblCopyRight.Name = "lblCopyRight";
             this.lblCopyRight.Size = new System.Drawing.Size(400, 24);
             this.lblCopyRight.TabIndex = 6;
@@ -376,7 +376,7 @@ namespace KF_JOB_LIST
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SteelBlue;
-            this.ClientSize = new System.Drawing.Size(1242, 770);
+            this.ClientSize = new System.Drawing.Size(1080, 700);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.lblStaff);
             this.Controls.Add(this.btnExit);

@@ -13,14 +13,22 @@ namespace KF_JOB_LIST
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Sized once the window exists: Mono applies the anchors only to a resize after that.
+        /// </summary>
+        private void JobScanSmall_Load(object sender, EventArgs e)
+        {
+            this.ClientSize = new System.Drawing.Size(860, 560);
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
             // 
             // JobScanSmall
             // 
-            this.ClientSize = new System.Drawing.Size(860, 560);
             this.Name = "JobScanSmall";
+            this.Load += new System.EventHandler(this.JobScanSmall_Load);
             this.ResumeLayout(false);
 
         }

@@ -175,11 +175,11 @@ namespace KFRunManagement
             // label9
             // 
             this.label9.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
-            this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 24F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.label9.Font = new System.Drawing.Font("Microsoft Sans Serif", 20F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.label9.ForeColor = System.Drawing.Color.Yellow;
-            this.label9.Location = new System.Drawing.Point(250, 8);
+            this.label9.Location = new System.Drawing.Point(200, 8);
             this.label9.Name = "label9";
-            this.label9.Size = new System.Drawing.Size(740, 50);
+            this.label9.Size = new System.Drawing.Size(628, 50);
             this.label9.TabIndex = 0;
             this.label9.Text = "Run Management";
             this.label9.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
@@ -201,7 +201,7 @@ namespace KFRunManagement
             this.btnExit.Cursor = System.Windows.Forms.Cursors.Hand;
             this.btnExit.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.btnExit.ForeColor = System.Drawing.Color.White;
-            this.btnExit.Location = new System.Drawing.Point(1090, 10);
+            this.btnExit.Location = new System.Drawing.Point(928, 10);
             this.btnExit.Name = "btnExit";
             this.btnExit.Size = new System.Drawing.Size(140, 55);
             this.btnExit.TabIndex = 9;
@@ -272,7 +272,7 @@ namespace KFRunManagement
             this.lblTotal.BackColor = System.Drawing.Color.White;
             this.lblTotal.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.lblTotal.Font = new System.Drawing.Font("Microsoft Sans Serif", 18F);
-            this.lblTotal.ForeColor = System.Drawing.SystemColors.ActiveCaptionText;
+            this.lblTotal.ForeColor = System.Drawing.Color.Black;
             this.lblTotal.Location = new System.Drawing.Point(610, 95);
             this.lblTotal.Name = "lblTotal";
             this.lblTotal.Size = new System.Drawing.Size(100, 29);
@@ -308,7 +308,7 @@ namespace KFRunManagement
             this.dgvRuns.RowHeadersVisible = false;
             this.dgvRuns.RowTemplate.Height = 28;
             this.dgvRuns.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvRuns.Size = new System.Drawing.Size(1218, 230);
+            this.dgvRuns.Size = new System.Drawing.Size(1056, 200);
             this.dgvRuns.TabIndex = 5;
             this.dgvRuns.CellClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvRuns_CellClick);
             // 
@@ -328,14 +328,14 @@ namespace KFRunManagement
             this.DeliveryAddress,
             this.Status});
             this.dgvOrders.EnableHeadersVisualStyles = false;
-            this.dgvOrders.Location = new System.Drawing.Point(12, 390);
+            this.dgvOrders.Location = new System.Drawing.Point(12, 360);
             this.dgvOrders.MultiSelect = false;
             this.dgvOrders.Name = "dgvOrders";
             this.dgvOrders.ReadOnly = true;
             this.dgvOrders.RowHeadersVisible = false;
             this.dgvOrders.RowTemplate.Height = 28;
             this.dgvOrders.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
-            this.dgvOrders.Size = new System.Drawing.Size(1218, 368);
+            this.dgvOrders.Size = new System.Drawing.Size(1056, 328);
             this.dgvOrders.TabIndex = 6;
             // 
             // RunNumber
@@ -403,7 +403,7 @@ namespace KFRunManagement
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.SteelBlue;
-            this.ClientSize = new System.Drawing.Size(1242, 770);
+            this.ClientSize = new System.Drawing.Size(1080, 700);
             this.Controls.Add(this.label9);
             this.Controls.Add(this.lblStaff);
             this.Controls.Add(this.btnExit);

@@ -14,14 +14,22 @@ namespace KFRunManagement
             InitializeComponent();
         }
 
+        /// <summary>
+        /// Sized once the window exists: Mono applies the anchors only to a resize after that.
+        /// </summary>
+        private void KFRM_DESK_SMALL_Load(object sender, EventArgs e)
+        {
+            this.ClientSize = new System.Drawing.Size(860, 560);
+        }
+
         private void InitializeComponent()
         {
             this.SuspendLayout();
             // 
             // KFRM_DESK_SMALL
             // 
-            this.ClientSize = new System.Drawing.Size(860, 560);
             this.Name = "KFRM_DESK_SMALL";
+            this.Load += new System.EventHandler(this.KFRM_DESK_SMALL_Load);
             this.ResumeLayout(false);
 
         }
