@@ -74,9 +74,23 @@ namespace MimeTo
         {
             DataRow dr = dtStickers.Rows[StickerIndex];
             Graphics g = e.Graphics;
+            // Laid out in 1/100 inch. The printer page is drawn in points (0.72 of those units),
+            // because a Mono printer counts its Display unit as 1/72 inch; the preview stays in
+            // Display units, where Mono places text right.
+            float k = 1F;
+            if (!printDocument1.PrintController.IsPreview)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                k = 0.72F;
+            }
             float x = e.MarginBounds.Left;
             float y = e.MarginBounds.Top;
             float w = e.MarginBounds.Width;
+            RectangleF Line(float top, float height) { return new RectangleF(x * k, top * k, w * k, height * k); }
+            StringFormat sfCenter = new StringFormat();
+            sfCenter.Alignment = StringAlignment.Center;
+            StringFormat sfRight = new StringFormat();
+            sfRight.Alignment = StringAlignment.Far;
 
             using (Font fBold = new Font("Microsoft Sans Serif", 11F, FontStyle.Bold))
             using (Font fText = new Font("Microsoft Sans Serif", 8F))
@@ -90,23 +104,23 @@ namespace MimeTo
                 {
                     RequestedOn = dRequestedOn.ToString("dd/MM/yyyy", System.Globalization.CultureInfo.InvariantCulture);
                 }
-
-                g.DrawString(dr["Name"].ToString(), fBold, Brushes.Black, new RectangleF(x, y, w, 20));
-                y += 20;
-                g.DrawString(dr["Address"].ToString(), fText, Brushes.Black, new RectangleF(x, y, w, 28));
-                y += 28;
-                g.DrawString("Cust. Order: " + dr["CustomerOrder"].ToString(), fText, Brushes.Black, x, y);
-                g.DrawString("Req. On: " + RequestedOn, fText, Brushes.Black, x + w / 2, y);
-                y += 16;
-                g.DrawString(dr["OrderNo"].ToString(), fBarcode, Brushes.Black, new RectangleF(x, y, w, 34), new StringFormat { Alignment = StringAlignment.Center });
-                y += 36;
-                g.DrawString(dr["InventoryId"].ToString() + "  " + dr["LineDescription"].ToString(), fText, Brushes.Black, new RectangleF(x, y, w, 16));
-                y += 18;
-                g.DrawString("Length: " + dr["Length"].ToString() + "    Pcs: " + dr["Pieces"].ToString(), fText, Brushes.Black, x, y + 6);
-                g.DrawString(dr["RowData"].ToString(), fCount, Brushes.Black, new RectangleF(x, y, w, 30), new StringFormat { Alignment = StringAlignment.Far });
-                y += 32;
                 string FooterAddress = dr["BranchID"].ToString() == "LAVERTON" ? GlobalCompany.StickerFooterAddressLave : GlobalCompany.StickerFooterAddressBays;
-                g.DrawString(dr["BranchID"].ToString() + "  " + FooterAddress, fFooter, Brushes.Black, x, y);
+
+                g.DrawString(dr["Name"].ToString(), fBold, Brushes.Black, Line(y, 25));
+                y += 25;
+                g.DrawString(dr["Address"].ToString(), fText, Brushes.Black, Line(y, 33));
+                y += 33;
+                g.DrawString("Cust. Order: " + dr["CustomerOrder"].ToString(), fText, Brushes.Black, Line(y, 19));
+                g.DrawString("Req. On: " + RequestedOn, fText, Brushes.Black, Line(y, 19), sfRight);
+                y += 22;
+                g.DrawString(dr["OrderNo"].ToString(), fBarcode, Brushes.Black, Line(y, 42), sfCenter);
+                y += 44;
+                g.DrawString(dr["InventoryId"].ToString() + "  " + dr["LineDescription"].ToString(), fText, Brushes.Black, Line(y, 19));
+                y += 22;
+                g.DrawString("Length: " + dr["Length"].ToString() + "    Pcs: " + dr["Pieces"].ToString(), fText, Brushes.Black, Line(y + 11, 19));
+                g.DrawString(dr["RowData"].ToString(), fCount, Brushes.Black, Line(y, 39), sfRight);
+                y += 42;
+                g.DrawString(dr["BranchID"].ToString() + "  " + FooterAddress, fFooter, Brushes.Black, Line(y, 17));
             }
 
             StickerIndex++;
