@@ -52,8 +52,16 @@ namespace MimeTo
                 {
                     dt = orders.funGridBind_OrderDetails(OrderNo);
                 }
-                dgvOrderLines.AutoGenerateColumns = false;
-                dgvOrderLines.DataSource = dt;
+                dgvOrderLines.RowCount = dt.Rows.Count;
+                for (int i = 0; i < dt.Rows.Count; i++)
+                {
+                    dgvOrderLines["LineNbr", i].Value = dt.Rows[i]["LineNbr"].ToString();
+                    dgvOrderLines["InventoryId", i].Value = dt.Rows[i]["InventoryId"].ToString();
+                    dgvOrderLines["LineDescription", i].Value = dt.Rows[i]["LineDescription"].ToString();
+                    dgvOrderLines["Quantity", i].Value = dt.Rows[i]["Quantity"].ToString();
+                    dgvOrderLines["Pieces", i].Value = dt.Rows[i]["Pieces"].ToString();
+                    dgvOrderLines["Length", i].Value = dt.Rows[i]["Length"].ToString();
+                }
             }
             catch (Exception ex)
             {
@@ -119,7 +127,8 @@ namespace MimeTo
             dataGridViewCellStyle1.Font = new System.Drawing.Font("Microsoft Sans Serif", 14.25F);
             dataGridViewCellStyle1.ForeColor = System.Drawing.Color.White;
             this.dgvOrderLines.ColumnHeadersDefaultCellStyle = dataGridViewCellStyle1;
-            this.dgvOrderLines.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
+            this.dgvOrderLines.ColumnHeadersHeight = 35;
+            this.dgvOrderLines.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.DisableResizing;
             this.dgvOrderLines.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.LineNbr,
             this.InventoryId,
@@ -127,7 +136,11 @@ namespace MimeTo
             this.Quantity,
             this.Pieces,
             this.Length});
+            dataGridViewCellStyle2.BackColor = System.Drawing.SystemColors.Window;
             dataGridViewCellStyle2.Font = new System.Drawing.Font("Microsoft Sans Serif", 12F);
+            dataGridViewCellStyle2.ForeColor = System.Drawing.SystemColors.ControlText;
+            dataGridViewCellStyle2.SelectionBackColor = System.Drawing.SystemColors.Highlight;
+            dataGridViewCellStyle2.SelectionForeColor = System.Drawing.SystemColors.HighlightText;
             this.dgvOrderLines.DefaultCellStyle = dataGridViewCellStyle2;
             this.dgvOrderLines.EnableHeadersVisualStyles = false;
             this.dgvOrderLines.Location = new System.Drawing.Point(12, 95);
@@ -156,7 +169,6 @@ namespace MimeTo
             // 
             // LineNbr
             // 
-            this.LineNbr.DataPropertyName = "LineNbr";
             this.LineNbr.HeaderText = "Line";
             this.LineNbr.Name = "LineNbr";
             this.LineNbr.ReadOnly = true;
@@ -164,7 +176,6 @@ namespace MimeTo
             // 
             // InventoryId
             // 
-            this.InventoryId.DataPropertyName = "InventoryId";
             this.InventoryId.HeaderText = "Item";
             this.InventoryId.Name = "InventoryId";
             this.InventoryId.ReadOnly = true;
@@ -172,7 +183,6 @@ namespace MimeTo
             // 
             // LineDescription
             // 
-            this.LineDescription.DataPropertyName = "LineDescription";
             this.LineDescription.HeaderText = "Description";
             this.LineDescription.Name = "LineDescription";
             this.LineDescription.ReadOnly = true;
@@ -180,7 +190,6 @@ namespace MimeTo
             // 
             // Quantity
             // 
-            this.Quantity.DataPropertyName = "Quantity";
             this.Quantity.HeaderText = "Qty";
             this.Quantity.Name = "Quantity";
             this.Quantity.ReadOnly = true;
@@ -188,7 +197,6 @@ namespace MimeTo
             // 
             // Pieces
             // 
-            this.Pieces.DataPropertyName = "Pieces";
             this.Pieces.HeaderText = "Pieces";
             this.Pieces.Name = "Pieces";
             this.Pieces.ReadOnly = true;
@@ -196,7 +204,6 @@ namespace MimeTo
             // 
             // Length
             // 
-            this.Length.DataPropertyName = "Length";
             this.Length.HeaderText = "Length";
             this.Length.Name = "Length";
             this.Length.ReadOnly = true;
