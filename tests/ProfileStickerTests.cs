@@ -68,10 +68,9 @@ namespace BackEnd.Tests
         [Fact]
         public void Set_This_Printer_is_saved_and_selected_by_the_next_screen()
         {
-            string dir = null;
+            string dir = WorkDir();
             OnScreen((f, boxes) =>
             {
-                dir = Environment.CurrentDirectory;
                 Assert.Null(Field<ComboBox>(f, "cmboprinters").SelectedItem);
                 Handler(f, "btnPrinter_Click");
                 Assert.Equal(new[] { "Please Select Printer" }, boxes);
@@ -79,10 +78,11 @@ namespace BackEnd.Tests
                 Field<ComboBox>(f, "cmboprinters").SelectedItem = Printer;
                 Handler(f, "btnPrinter_Click");
                 Assert.Equal("Set Printer successfully!", boxes.Last());
-            });
+            }, dir);
             Assert.Contains("value=\"" + Printer + "\"", File.ReadAllText(Path.Combine(dir, "ProfileStickerSetting.xml.config")));
 
             OnScreen((f, boxes) => Assert.Equal(Printer, Field<ComboBox>(f, "cmboprinters").SelectedItem), dir);
+            Directory.Delete(dir, true);
         }
 
         [Fact]
@@ -179,20 +179,16 @@ namespace BackEnd.Tests
         static Action<Form> OnDialog;
 
         /// <summary>
-        /// Runs body against a shown ProfileStickerOrders on a fresh STA thread, in dir (or a new
-        /// working directory with the shipped settings file), within 90 seconds. A timer on that
+        /// Runs body against a shown ProfileStickerOrders on a fresh STA thread, in dir (or in a
+        /// WorkDir of its own, removed afterwards), within 90 seconds. A timer on that
         /// thread closes message boxes (their texts go to the list body gets) and hands other open
         /// forms to OnDialog.
         /// </summary>
         static void OnScreen(Action<ProfileStickerOrders, List<string>> body, string dir = null)
         {
             string oldDir = Environment.CurrentDirectory;
-            if (dir == null)
-            {
-                dir = Path.Combine(Path.GetTempPath(), "sticker-" + Guid.NewGuid().ToString("N"));
-                Directory.CreateDirectory(dir);
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProfileStickerSetting.xml"), Path.Combine(dir, "ProfileStickerSetting.xml"));
-            }
+            bool ownDir = dir == null;
+            if (ownDir) dir = WorkDir();
             Exception failure = null;
             Thread t = new Thread(() =>
             {
@@ -239,7 +235,17 @@ namespace BackEnd.Tests
             t.IsBackground = true;
             t.Start();
             Assert.True(t.Join(TimeSpan.FromSeconds(90)), "the sticker screen did not finish within 90 seconds");
+            if (ownDir) Directory.Delete(dir, true);
             if (failure != null) throw new Exception(failure.Message, failure);
+        }
+
+        /// <summary>A new working directory holding the shipped ProfileStickerSetting.xml.</summary>
+        static string WorkDir()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "sticker-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ProfileStickerSetting.xml"), Path.Combine(dir, "ProfileStickerSetting.xml"));
+            return dir;
         }
 
         static void Load(ProfileStickerOrders f, DateTime day)
