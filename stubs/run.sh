@@ -20,4 +20,4 @@ cp "$root/stubs/App.config" "$bin/$1.exe.config"
 cd "$bin"
 export MONO_IOMAP=all
 if [ -n "$DISPLAY" ]; then exec mono "$1.exe" "${@:2}"; fi
-exec xvfb-run -a mono "$1.exe" "${@:2}"
+exec xvfb-run -a -s "-screen 0 2560x1440x24" mono "$1.exe" "${@:2}"
