@@ -24,7 +24,7 @@ namespace BackEnd.Tests
         static readonly DateTime OrderDay = new DateTime(2026, 12, 14);
 
         [Fact]
-        public void Load_lists_the_days_orders_of_the_preselected_plant_then_of_every_plant()
+        public void LoadListsTheDaysOrdersOfThePreselectedPlantThenOfEveryPlant()
         {
             OnScreen((f, boxes) =>
             {
@@ -41,7 +41,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Load_of_a_day_without_orders_clears_the_grid()
+        public void LoadOfADayWithoutOrdersClearsTheGrid()
         {
             OnScreen((f, boxes) =>
             {
@@ -53,7 +53,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Find_strips_scanner_marks_and_shows_that_order()
+        public void FindStripsScannerMarksAndShowsThatOrder()
         {
             OnScreen((f, boxes) =>
             {
@@ -66,7 +66,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Set_This_Printer_is_saved_and_selected_by_the_next_screen()
+        public void SetThisPrinterIsSavedAndSelectedByTheNextScreen()
         {
             string dir = WorkDir();
             OnScreen((f, boxes) =>
@@ -86,7 +86,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Print_of_an_order_with_3_and_2_pieces_gives_five_stickers_on_the_PDF_printer()
+        public void PrintOfAnOrderWith3And2PiecesGivesFiveStickersOnThePDFPrinter()
         {
             SetUpPrinter();
             string[] before = Pdfs();
@@ -112,7 +112,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Print_without_a_printer_asks_for_one()
+        public void PrintWithoutAPrinterAsksForOne()
         {
             OnScreen((f, boxes) =>
             {
@@ -129,7 +129,7 @@ namespace BackEnd.Tests
         /// left out, the barcode text made of order and line number.
         /// </summary>
         [Fact]
-        public void Preview_gets_one_sticker_per_piece_counted_across_the_lines()
+        public void PreviewGetsOneStickerPerPieceCountedAcrossTheLines()
         {
             SetUpPrinter();
             OnScreen((f, boxes) =>
@@ -150,7 +150,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void View_Order_Details_shows_the_orders_lines()
+        public void ViewOrderDetailsShowsTheOrdersLines()
         {
             List<string> lines = null;
             string title = null;
