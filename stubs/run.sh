@@ -1,16 +1,17 @@
 #!/bin/bash
-# Starts one of the three programs against the stand-ins on this machine:
-#   bash stubs/run.sh MimeTo | KF_JOB_LIST TOKEN | KFRunManagement TOKEN
+# Starts one of the three programs, or the library example, against the stand-ins on this machine:
+#   bash stubs/run.sh MimeTo | KF_JOB_LIST TOKEN | KFRunManagement TOKEN | Example ORDER DATE
 # It starts the stand-ins, sets up the PDF printer for MimeTo, puts stubs/App.config
 # beside the program as its config, and runs it with Mono from its own folder
-# (under xvfb-run when there is no display).
+# (the programs under xvfb-run when there is no display; the example needs none).
 set -e
 root="$(cd "$(dirname "$0")/.." && pwd)"
 case "$1" in
     MimeTo) dir=003_MimeTo ;;
     KF_JOB_LIST) dir=005_KFJOBLIST ;;
     KFRunManagement) dir=006_KFRunManagement ;;
-    *) echo "usage: bash stubs/run.sh MimeTo | KF_JOB_LIST TOKEN | KFRunManagement TOKEN" >&2; exit 2 ;;
+    Example) dir=example ;;
+    *) echo "usage: bash stubs/run.sh MimeTo | KF_JOB_LIST TOKEN | KFRunManagement TOKEN | Example ORDER DATE" >&2; exit 2 ;;
 esac
 bin="$root/$dir/bin/Debug/net48"
 [ -f "$bin/$1.exe" ] || dotnet build "$root/BackEnd.sln"
@@ -19,5 +20,5 @@ bash "$root/stubs/start-standins.sh"
 cp "$root/stubs/App.config" "$bin/$1.exe.config"
 cd "$bin"
 export MONO_IOMAP=all
-if [ -n "$DISPLAY" ]; then exec mono "$1.exe" "${@:2}"; fi
+if [ -n "$DISPLAY" ] || [ "$1" = Example ]; then exec mono "$1.exe" "${@:2}"; fi
 exec xvfb-run -a -s "-screen 0 2560x1440x24" mono "$1.exe" "${@:2}"
