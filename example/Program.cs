@@ -43,7 +43,7 @@ namespace Example
             RestServices rest = new RestServices(Settings.AcumaticaBaseUrl, Settings.UserName, Settings.Password, Settings.Company, Settings.Branch, Settings.Locale);
             try
             {
-                Root_OrderDetails erp = JsonConvert.DeserializeObject<Root_OrderDetails>(rest.GetSalesOrderListByCustomer("", "SO/" + Uri.EscapeDataString(order) + "?$expand=Details"));
+                Root_OrderDetails erp = JsonConvert.DeserializeObject<Root_OrderDetails>(rest.GetSalesOrderListByCustomer("", "SO/" + order + "?$expand=Details"));
                 Console.WriteLine("ERP order " + erp.OrderNbr.value + ": " + string.Join(", ", erp.Details.Select(d => d.LineNbr.value + " " + d.InventoryID.value + " x" + d.OrderQty.value)));
             }
             catch (HttpRequestException ex) when (ex.Message.Contains("404"))
