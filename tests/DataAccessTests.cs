@@ -74,6 +74,31 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void FailedCalls_GiveTheirConnectionBackToThePool()
+        {
+            string saved = GlobalSetting.Connection;
+            try
+            {
+                // A pool of one: a failed call that kept its connection leaves the next call
+                // waiting for the pool until the timeout, instead of reaching the server.
+                GlobalSetting.Connection = saved + "Max Pool Size=1;Connect Timeout=3;Application Name=pool-of-one;";
+                DataAccess da = new DataAccess();
+                DataAccessGlobalDefault gd = new DataAccessGlobalDefault();
+                Assert.Throws<SqlException>(() => da.ExecuteNonQuerySPDB("KF_SP_No_Such_Procedure", null));
+                Assert.Throws<SqlException>(() => da.ExecuteScalarSPDB("KF_SP_No_Such_Procedure", null));
+                Assert.Throws<SqlException>(() => da.ExecuteReaderSPDB("KF_SP_No_Such_Procedure", null));
+                Assert.Throws<SqlException>(() => gd.ExecuteNonQuerySPDB("KF_SP_No_Such_Procedure", null));
+                Assert.Throws<SqlException>(() => gd.ExecuteScalarSPDB("KF_SP_No_Such_Procedure", null));
+                Assert.Throws<SqlException>(() => gd.ExecuteReaderSPDB("KF_SP_No_Such_Procedure", null));
+                Assert.Equal("2", da.ExecuteScalarSPDB("KF_SP_Job_LinesMax", JobNo("J2612001")));
+            }
+            finally
+            {
+                GlobalSetting.Connection = saved;
+            }
+        }
+
+        [Fact]
         public void OutputCalls_ReturnTheErrorTextWhenTheServerCannotBeReached()
         {
             string saved = GlobalSetting.Connection;

@@ -110,7 +110,15 @@ namespace KF_DAL
                 }
                 // CloseConnection ties the connection's lifetime to the reader, so the caller must
                 // close or dispose the returned reader.
-                dr = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                try
+                {
+                    dr = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    sqlcon.Close();
+                    throw;
+                }
 
                 return dr;
             }
@@ -131,8 +139,14 @@ namespace KF_DAL
                     foreach (SqlParameter Param in Parameters)
                         sqlCmd.Parameters.Add(Param);
                 }
-                i = sqlCmd.ExecuteNonQuery();
-                sqlcon.Close();
+                try
+                {
+                    i = sqlCmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    sqlcon.Close();
+                }
                 // Returns true only when at least one row was affected. A procedure using SET
                 // NOCOUNT ON reports -1 and yields false even when it succeeds.
                 if (i > 0)
@@ -165,8 +179,14 @@ namespace KF_DAL
                 }
                 if (sqlcon.State != System.Data.ConnectionState.Open)
                     sqlcon.Open();
-                i = sqlCmd.ExecuteScalar();
-                sqlcon.Close();
+                try
+                {
+                    i = sqlCmd.ExecuteScalar();
+                }
+                finally
+                {
+                    sqlcon.Close();
+                }
                 // A null result (no rows) and a DBNull value both come back as "", so callers
                 // cannot tell them apart from an empty string.
                 return i == null ? "" : i.ToString();

@@ -106,7 +106,15 @@ namespace KF_DAL
                 }
                 // With CloseConnection, closing the returned reader also closes the connection,
                 // and the caller is responsible for doing so.
-                dr = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                try
+                {
+                    dr = sqlCmd.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    sqlcon.Close();
+                    throw;
+                }
 
                 return dr;
             }
@@ -127,8 +135,14 @@ namespace KF_DAL
                     foreach (SqlParameter Param in Parameters)
                         sqlCmd.Parameters.Add(Param);
                 }
-                i = sqlCmd.ExecuteNonQuery();
-                sqlcon.Close();
+                try
+                {
+                    i = sqlCmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    sqlcon.Close();
+                }
                 // Only a positive affected-row count counts as success. Under SET NOCOUNT ON the
                 // count is -1, so a successful call returns false.
                 if (i > 0)
@@ -161,8 +175,14 @@ namespace KF_DAL
                 }
                 if (sqlcon.State != System.Data.ConnectionState.Open)
                     sqlcon.Open();
-                i = sqlCmd.ExecuteScalar();
-                sqlcon.Close();
+                try
+                {
+                    i = sqlCmd.ExecuteScalar();
+                }
+                finally
+                {
+                    sqlcon.Close();
+                }
                 // No rows and a DBNull value both map to "", the same as an empty string result.
                 return i == null ? "" : i.ToString();
             }
