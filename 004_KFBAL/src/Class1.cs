@@ -123,7 +123,16 @@ namespace KF_BAL
                     }
                 }
                 // The reader closes the connection when it is closed.
-                SqlDataReader ds = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                SqlDataReader ds;
+                try
+                {
+                    ds = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                }
+                catch
+                {
+                    sqlConn.Close();
+                    throw;
+                }
                 return ds;
             }
             else { return null; }
@@ -150,8 +159,15 @@ namespace KF_BAL
                         cmd.Parameters.Add(para);
                     }
                 }
-                int rnt = cmd.ExecuteNonQuery();
-                sqlConn.Close();
+                int rnt;
+                try
+                {
+                    rnt = cmd.ExecuteNonQuery();
+                }
+                finally
+                {
+                    sqlConn.Close();
+                }
                 if (rnt > 0)
                 {
                     return true;
@@ -187,8 +203,14 @@ namespace KF_BAL
                     }
                 }
                 if (sqlConn.State != ConnectionState.Open) sqlConn.Open();
-                rnt = cmd.ExecuteScalar();
-                sqlConn.Close();
+                try
+                {
+                    rnt = cmd.ExecuteScalar();
+                }
+                finally
+                {
+                    sqlConn.Close();
+                }
 
                 return rnt.ToString();
             }
@@ -320,19 +342,27 @@ namespace KF_BAL
             _httpClient.DefaultRequestHeaders.Accept.Add(MediaTypeWithQualityHeaderValue.Parse("text/json"));
 
             //--Log in to Acumatica ERP--                
-            var response =
-                _httpClient.PostAsJsonAsync(
-                    acumaticaBaseUrl + "/entity/auth/login",
-                        new
-                        {
-                            name = userName,
-                            password = password,
-                            company = company,
-                            branch = branch,
-                            locale = locale
-                        }).Result;
+            try
+            {
+                var response =
+                    _httpClient.PostAsJsonAsync(
+                        acumaticaBaseUrl + "/entity/auth/login",
+                            new
+                            {
+                                name = userName,
+                                password = password,
+                                company = company,
+                                branch = branch,
+                                locale = locale
+                            }).Result;
 
-            response.EnsureSuccessStatusCode();
+                response.EnsureSuccessStatusCode();
+            }
+            catch
+            {
+                _httpClient.Dispose();
+                throw;
+            }
         }
         /// <summary>
         /// Logs out first, while the client still carries the session cookie, and only then
