@@ -60,6 +60,10 @@ namespace BackEnd.Tests
             List<RootOrderList> orders = List("/?$filter=OrderNbr eq '000103'" + DocumentCustom);
             Assert.Equal("000103", Assert.Single(orders).OrderNbr.value);
             Assert.Equal(new DateTime(2026, 12, 15), orders[0].RequestedOn.value);
+            // An order in a foreign currency: its rate and totals keep their fractions.
+            Assert.Equal(1.086957, orders[0].ReciprocalRate.value);
+            Assert.Equal(151.4, orders[0].VATExemptTotal.value);
+            Assert.Equal(151.4, orders[0].PreAuthorizedAmount.value);
         }
 
         [Fact]

@@ -3,9 +3,8 @@ namespace KF_BAL.Myob
     public class PreAuthorizedAmount
     {
         /// <summary>
-        /// An int, so JSON with a fractional amount such as 12.5 makes Json.NET throw instead of
-        /// rounding.
+        /// A double, so an amount with cents such as 12.5 is read whole.
         /// </summary>
-        public int value { get; set; }
+        public double value { get; set; }
     }
 }

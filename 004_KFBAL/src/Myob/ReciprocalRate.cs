@@ -3,8 +3,8 @@ namespace KF_BAL.Myob
     public class ReciprocalRate
     {
         /// <summary>
-        /// An int, so a fractional rate in the JSON makes deserialization throw.
+        /// A double, as the ERP sends rates with fractions.
         /// </summary>
-        public int value { get; set; }
+        public double value { get; set; }
     }
 }

@@ -3,8 +3,8 @@ namespace KF_BAL.Myob
     public class VATExemptTotal
     {
         /// <summary>
-        /// An int, so a fractional exempt total in the JSON makes deserialization fail.
+        /// A double, like the other totals, so an exempt total with cents is read whole.
         /// </summary>
-        public int value { get; set; }
+        public double value { get; set; }
     }
 }

@@ -3,7 +3,7 @@ namespace KF_BAL.Myob
     public class VATTaxableTotal
     {
         /// <summary>
-        /// Double, unlike the int VATExemptTotal, so the two totals hold different numeric types.
+        /// Double, like VATExemptTotal.
         /// </summary>
         public double value { get; set; }
     }
