@@ -66,6 +66,27 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void FindWhenTheERPCannotBeReachedShowsWhyAndTheScreenStays()
+        {
+            string saved = KF_BAL.Myob.Settings.AcumaticaBaseUrl;
+            try
+            {
+                KF_BAL.Myob.Settings.AcumaticaBaseUrl = "http://127.0.0.1:1/";
+                OnScreen((f, boxes) =>
+                {
+                    Field<TextBox>(f, "txtSearch").Text = "000103";
+                    Handler(f, "btnSearch_Click");
+                    Assert.Contains("refused", Assert.Single(boxes));
+                    Assert.Empty(Grid(f));
+                });
+            }
+            finally
+            {
+                KF_BAL.Myob.Settings.AcumaticaBaseUrl = saved;
+            }
+        }
+
+        [Fact]
         public void SetThisPrinterIsSavedAndSelectedByTheNextScreen()
         {
             string dir = WorkDir();
@@ -97,7 +118,7 @@ namespace BackEnd.Tests
                 Handler(f, "btnPrint_Click");
                 Assert.Empty(boxes);
                 Assert.Equal("2 Order(s) sent " + Printer + " for printing ! ", Field<Label>(f, "lblprintmsg").Text);
-                Assert.False(Application.OpenForms.OfType<PFPrint>().Single().Visible);
+                Assert.Empty(Application.OpenForms.OfType<PFPrint>());
             });
 
             string[] pages = PrintedPages(before, "*000101001*");

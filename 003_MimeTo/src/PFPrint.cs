@@ -10,7 +10,7 @@ namespace MimeTo
     /// <summary>
     /// Profile stickers of one order: one sticker per row of the table FunPrint builds (one row per
     /// piece). When shown it prints the stickers on the named printer, copies times, and shows the
-    /// same stickers in the preview. FunPrint hides it after printing and leaves it open for
+    /// same stickers in the preview. FunPrint closes it after printing and leaves it open for
     /// Preview.
     /// </summary>
     public class PFPrint : Form

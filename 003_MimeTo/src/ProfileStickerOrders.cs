@@ -350,7 +350,7 @@ namespace MimeTo
             catch (Exception)
             {
 
-                // Rethrown: OrderData shows the message, and fn_Search passes it further up.
+                // Rethrown: OrderData and fn_Search show the message.
                 throw;
             }
 
@@ -710,9 +710,9 @@ namespace MimeTo
                                                         using (new CursorWait())
                                                         {
                                                             PFPrint Data = new PFPrint(OrderNbr, noOfCopies, 2, sPrinterName, dtnew);
-                                                            // The print path shows the form and hides it
-                                                            // straight away. Preview leaves it open for the
-                                                            // user.
+                                                            // The print path shows the form, hides it
+                                                            // and closes it straight away. Preview leaves it
+                                                            // open for the user.
                                                             if (Preview == 0)
                                                             {
                                                                 Data.Show();
@@ -721,6 +721,7 @@ namespace MimeTo
                                                                 totalCnt = totalCnt + dtMerged.Rows.Count;
                                                                 lblprintmsg.Text = totalCnt.ToString() + " Order(s) Sticker sent " + cmboprinters.SelectedItem.ToString() + " for printing ! ";
                                                                 Data.Hide();
+                                                                Data.Close();
                                                             }
                                                             else
                                                             {
@@ -964,12 +965,12 @@ namespace MimeTo
                         funGridBind(respJSON);
                     }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
 
-                    // Rethrown to btnSearch_Click and txtSearch_KeyPress, which have no catch of
-                    // their own.
-                    throw;
+                    // Shown here, as OrderData does, since btnSearch_Click and
+                    // txtSearch_KeyPress have no catch of their own.
+                    MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
                 }
             }
         }
@@ -1056,6 +1057,7 @@ namespace MimeTo
                                 ProfileStickerOrderLine dataobj = new ProfileStickerOrderLine(OrderNo, sPrinterName, printRecord, tempPath1);
                                 // Modal: this handler returns only after the dialog closes.
                                 dataobj.ShowDialog();
+                                dataobj.Dispose();
 
 
                             }
