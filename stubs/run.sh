@@ -7,9 +7,9 @@
 set -e
 root="$(cd "$(dirname "$0")/.." && pwd)"
 case "$1" in
-    MimeTo) dir=003_MimeTo ;;
-    KF_JOB_LIST) dir=005_KFJOBLIST ;;
-    KFRunManagement) dir=006_KFRunManagement ;;
+    MimeTo) dir=MimeTo ;;
+    KF_JOB_LIST) dir=KF_JOB_LIST ;;
+    KFRunManagement) dir=KFRunManagement ;;
     Example) dir=example ;;
     *) echo "usage: bash stubs/run.sh MimeTo | KF_JOB_LIST TOKEN | KFRunManagement TOKEN | Example ORDER DATE" >&2; exit 2 ;;
 esac

@@ -16,7 +16,7 @@ namespace BackEnd.Tests
         [InlineData("", true, "Admin")]
         public void Main_OpensTheScreenTheTokenRoutesTo(string token, bool small, string staff)
         {
-            using (ProgramRunner run = new ProgramRunner("005_KFJOBLIST", "KF_JOB_LIST.exe", token))
+            using (ProgramRunner run = new ProgramRunner("KF_JOB_LIST", "KF_JOB_LIST.exe", token))
             {
                 string id = run.WaitForWindow(Title);
                 Assert.NotNull(id);
@@ -29,7 +29,7 @@ namespace BackEnd.Tests
         [Fact]
         public void Main_UnknownToken_OpensNoWindowAndEnds()
         {
-            using (ProgramRunner run = new ProgramRunner("005_KFJOBLIST", "KF_JOB_LIST.exe", "TOKEN-NONE"))
+            using (ProgramRunner run = new ProgramRunner("KF_JOB_LIST", "KF_JOB_LIST.exe", "TOKEN-NONE"))
             {
                 Assert.Null(run.WaitForWindow(Title));
                 Assert.True(run.WaitForExit());

@@ -16,7 +16,7 @@ namespace BackEnd.Tests
         [InlineData("TOKEN-RUN-9", true)]
         public void Main_OpensTheDeskTheTokenRoutesTo(string token, bool small)
         {
-            using (ProgramRunner run = new ProgramRunner("006_KFRunManagement", "KFRunManagement.exe", token))
+            using (ProgramRunner run = new ProgramRunner("KFRunManagement", "KFRunManagement.exe", token))
             {
                 string id = run.WaitForWindow(Title);
                 Assert.NotNull(id);
@@ -34,7 +34,7 @@ namespace BackEnd.Tests
         [InlineData("")]
         public void Main_WithoutAValidToken_OpensNoWindowAndEnds(string token)
         {
-            using (ProgramRunner run = new ProgramRunner("006_KFRunManagement", "KFRunManagement.exe", token))
+            using (ProgramRunner run = new ProgramRunner("KFRunManagement", "KFRunManagement.exe", token))
             {
                 Assert.Null(run.WaitForWindow(Title));
                 Assert.True(run.WaitForExit());
