@@ -41,9 +41,9 @@ namespace KF_BAL
 
 
         }
-        public string Connection134()
+        public string ConnectionString()
         {
-            return strConnectionString.ToString();
+            return strConnectionString;
         }
         public SqlConnection connection()
         {
@@ -574,8 +574,7 @@ namespace KF_BAL
         public static string ConnectionString()
         {
             WDataAccess da = new WDataAccess();
-            string Connection = da.Connection134();
-            return Connection;
+            return da.ConnectionString();
         }
         public static DataTable KF_SP_Runs_LoadAll(bool Status, int TypeID, int PlantID, string DueDate)
         {

@@ -197,8 +197,8 @@ namespace KF_BAL
 
 
         /// <summary>
-        /// Uses its own connection from Connection134 instead of the DataAccess helpers, so it can
-        /// read the output parameter.
+        /// Uses its own connection from ConnectionString instead of the DataAccess helpers, so it
+        /// can read the output parameter.
         /// </summary>
         public static string KF_SP_Job_Insert_NEW(string JobNo, string EmployeeId,int Status, int Plant, string StationId )
         {
@@ -208,7 +208,7 @@ namespace KF_BAL
             try
             {
                 var db = new KF_DAL.DataAccess();
-                string cs = db.Connection134();
+                string cs = db.ConnectionString();
                 using (SqlConnection con = new SqlConnection(cs))
                 {
                     using (SqlCommand cmd = new SqlCommand("KF_SP_Job_Insert_NEW", con))

@@ -29,10 +29,10 @@ namespace KF_DAL
 
         }
 
-        public string Connection134()
+        public string ConnectionString()
         {
 
-            return strConnectionString.ToString();
+            return strConnectionString;
         }
 
         /// <summary>

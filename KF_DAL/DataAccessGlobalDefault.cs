@@ -27,9 +27,9 @@ namespace KF_DAL
 
         }
 
-        public string Connection134() {
+        public string ConnectionString() {
 
-            return strConnectionString.ToString();
+            return strConnectionString;
         }
 
         /// <summary>
