@@ -19,14 +19,14 @@ namespace KFRunManagement
 
             if (args != null && args.Length > 0)
             {
-                String encToken = args[0].ToString();
+                String encToken = args[0];
                 if (encToken != "")
                 {
                     // StationId stays empty if the settings file is missing or has no StationId
                     // entry, because the catch below swallows every failure.
                     String StationId = "";
                     int ApplicationId = 5;
-                    GlobalSetup.ApplicationID = 5;
+                    GlobalSetup.ApplicationID = ApplicationId;
 
                     try
                     {
@@ -61,14 +61,14 @@ namespace KFRunManagement
 
                         Boolean ItemUseStarted = Application_db.KFSP_ApplicationUserAuth_Window_Created(
                             1,
-                            Convert.ToInt32(ApplicationId),
-                            Convert.ToInt32(LoginId),
+                            ApplicationId,
+                            LoginId,
                             encToken,
                             "", "");
 
                         // Both main screens start only when the session record is created;
                         // otherwise Main returns without showing any window.
-                        if (ItemUseStarted == true)
+                        if (ItemUseStarted)
                         {
                             GlobalSetup.LoginFromAppliction = 1;
                             // The screen choice uses the WindowAppId returned with the token, not

@@ -20,18 +20,17 @@ namespace KF_JOB_LIST
 
             if (args != null && args.Length != 0)
             {
-                string token = args[0].ToString();
-                string message = token;
-                if (message != "")
+                string token = args[0];
+                if (token != "")
                 {
                     int AppId = 7;
-                    JobListGlobalSetup.ApplicationID = 7;
+                    JobListGlobalSetup.ApplicationID = AppId;
                     string StationID = "";
                     try
                     {
-                        string applicationPath1 = Environment.CurrentDirectory + "\\UserSetting.xml";
+                        string applicationPath = Environment.CurrentDirectory + "\\UserSetting.xml";
 
-                        System.Configuration.Configuration configFile = ConfigurationManager.OpenExeConfiguration(applicationPath1);
+                        System.Configuration.Configuration configFile = ConfigurationManager.OpenExeConfiguration(applicationPath);
                         StationID = configFile.AppSettings.Settings["StationId"].Value.ToString();
                     }
                     catch (Exception ex)
@@ -51,7 +50,7 @@ namespace KF_JOB_LIST
                         int appid = Convert.ToInt32(dt.Rows[0]["WindowAppId"].ToString());
                         AppId = appid;
 
-                        bool rs = Application_db.KFSP_ApplicationUserAuth_Window_Created(1, Convert.ToInt32(AppId), Convert.ToInt32(loginid), token, "", "");
+                        bool rs = Application_db.KFSP_ApplicationUserAuth_Window_Created(1, AppId, loginid, token, "", "");
 
                         if (rs)
                         {
