@@ -84,7 +84,7 @@ namespace KFRunManagement
             }
             catch (Exception ex)
             {
-                MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).Message);
             }
         }
 
@@ -111,7 +111,7 @@ namespace KFRunManagement
             }
             catch (Exception ex)
             {
-                MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).Message);
             }
         }
 

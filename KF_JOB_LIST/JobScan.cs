@@ -57,7 +57,7 @@ namespace KF_JOB_LIST
             }
             catch (Exception ex)
             {
-                MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).Message);
             }
         }
 
@@ -89,7 +89,7 @@ namespace KF_JOB_LIST
             }
             catch (Exception ex)
             {
-                MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).Message);
             }
         }
 

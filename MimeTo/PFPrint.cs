@@ -56,7 +56,7 @@ namespace MimeTo
             }
             catch (Exception ex)
             {
-                MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).Message);
             }
             printPreviewControl1.Document = printDocument1;
         }

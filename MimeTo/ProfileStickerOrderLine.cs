@@ -65,7 +65,7 @@ namespace MimeTo
             }
             catch (Exception ex)
             {
-                MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).Message);
             }
         }
 

@@ -178,7 +178,7 @@ namespace MimeTo
             }
             catch (Exception ex)
             {
-                MessageBox.Show(ex.Message.ToString());
+                MessageBox.Show(ex.Message);
             }
         }
         /// <summary>
@@ -195,7 +195,7 @@ namespace MimeTo
                 using (new CursorWait())
                 {
 
-                    DateTime ddt = Convert.ToDateTime(txtStartDate.Value);
+                    DateTime ddt = txtStartDate.Value;
 
                     RestServices myRestService = new RestServices(Myob.Settings.AcumaticaBaseUrl, Myob.Settings.UserName, Myob.Settings.Password, Myob.Settings.Company, Myob.Settings.Branch, Myob.Settings.Locale);
                     // Only SO orders whose RequestedOn equals the picked day. The yyyy-MM-dd
@@ -211,7 +211,7 @@ namespace MimeTo
             {
                 // Shows the inner exception's message when there is one, otherwise the exception's
                 // own.
-                MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                MessageBox.Show((ex.InnerException ?? ex).Message);
             }
         }
 
@@ -220,18 +220,17 @@ namespace MimeTo
         /// applies the plant filter and sets the total. An empty array clears the grid and sets the
         /// total to 0.
         /// </summary>
-        public void funGridBind(string stockItems)
+        public void funGridBind(string ordersJSON)
         {
             try
             {
                 DataTable dtCustomer = Customer_db.KF_SP_Customer_Load(1, "", "");
 
-                dynamic stuff = JsonConvert.DeserializeObject(stockItems);
+                dynamic orders = JsonConvert.DeserializeObject(ordersJSON);
                 // The response must be a JSON array; any other shape throws here, and the
                 // exception is rethrown to the caller.
-                var lst = (JArray)JToken.FromObject(stuff);
+                var lst = (JArray)JToken.FromObject(orders);
 
-                List<string> list = new List<string>();
                 DataTable dt = new DataTable();
                 dt.Columns.Add("OrderType");
                 dt.Columns.Add("OrderNbr");
@@ -799,7 +798,6 @@ namespace MimeTo
 
                 dt.Columns.Add("BranchID");
 
-                int Sr = 1;
                 string OrderType = myDeserializedClass.OrderType.value;
                 string OrderNbr = myDeserializedClass.OrderNbr.value;
                 string Status = myDeserializedClass.Status.value;
@@ -949,7 +947,6 @@ namespace MimeTo
                     // Strips ~ and @ from the typed or scanned text and writes the cleaned value
                     // back to the box. The box accepts at most 10 characters.
                     CellValue = CellValue.Replace("~", "");
-                    CellValue = CellValue.Replace("~", "");
                     CellValue = CellValue.Replace("@", "");
                     txtSearch.Text = CellValue;
 
@@ -970,7 +967,7 @@ namespace MimeTo
 
                     // Shown here, as OrderData does, since btnSearch_Click and
                     // txtSearch_KeyPress have no catch of their own.
-                    MessageBox.Show((ex.InnerException ?? ex).Message.ToString());
+                    MessageBox.Show((ex.InnerException ?? ex).Message);
                 }
             }
         }
@@ -1000,11 +997,6 @@ namespace MimeTo
 
                             //Create Context Menu
                             ContextMenu m = new ContextMenu();
-
-                            //Get mouse position
-                            int x = Cursor.Position.X;
-                            int y = Cursor.Position.Y;
-
 
                             //Add Menus
                             MenuItem itemOrderView = m.MenuItems.Add("View Order Details");
@@ -1043,7 +1035,7 @@ namespace MimeTo
 
                                 OrderNo = dgvsalesrecord.Rows[selectedrow].Cells[3].Value.ToString();
                                 string sPrinterName = "";
-                                string tempPath1 = "", printRecord = "";
+                                string tempPath = "", printRecord = "";
 
                                 // print preview value posting as blank not needed any value..
                                 if (cmboprinters.SelectedItem == null || cmboprinters.SelectedItem.ToString() == "")
@@ -1054,7 +1046,7 @@ namespace MimeTo
                                     sPrinterName = cmboprinters.SelectedItem.ToString();
                                 }
 
-                                ProfileStickerOrderLine dataobj = new ProfileStickerOrderLine(OrderNo, sPrinterName, printRecord, tempPath1);
+                                ProfileStickerOrderLine dataobj = new ProfileStickerOrderLine(OrderNo, sPrinterName, printRecord, tempPath);
                                 // Modal: this handler returns only after the dialog closes.
                                 dataobj.ShowDialog();
                                 dataobj.Dispose();
